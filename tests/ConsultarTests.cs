@@ -4,7 +4,11 @@ using Xunit;
 /* "Consultar recibidos": the CFEs that DGI (its stand-in, reading web/App_Data/dgi-cfe.txt) holds for the company. */
 public class ConsultarTests
 {
-   static void Dgi( params string[] lines ) => File.WriteAllLines(Path.Combine(Site.Web, "App_Data", "dgi-cfe.txt"), lines);
+   static void Dgi( params string[] lines )
+   {
+      Directory.CreateDirectory(Path.Combine(Site.Web, "App_Data"));
+      File.WriteAllLines(Path.Combine(Site.Web, "App_Data", "dgi-cfe.txt"), lines);
+   }
 
    const string Cfe1 = "211234560018;111;C;1;210000000022;AE;02/11/26 09:00;UYU;100.00;22.00;122.00;0.00";
    const string Cfe2 = "211234560018;111;C;2;210000000022;AE;05/11/26 09:00;USD;200.00;44.00;244.00;1.50";
@@ -14,7 +18,6 @@ public class ConsultarTests
    public void BringsTheCompanyCFEsAndTheirNewestDate()
    {
       Site.Reset();
-      Directory.CreateDirectory(Path.Combine(Site.Web, "App_Data"));
       Dgi(Cfe1, Cfe2, "211234560018;101;C;3;210000000022;BE;09/11/26 18:15;UYU;10.00;2.20;12.20;0.00", Other);
       var site = new Site().Get().Post("E'CONSULTAR RECIBIDOS'.");
       Assert.Equal(new[] {"3", "1", "2"}, site.Column("CFERECNRO"));
@@ -26,7 +29,6 @@ public class ConsultarTests
    public void AgainBringsNoDuplicateAndUpdatesTheEstado()
    {
       Site.Reset();
-      Directory.CreateDirectory(Path.Combine(Site.Web, "App_Data"));
       Dgi(Cfe1, Cfe2);
       new Site().Get().Post("E'CONSULTAR RECIBIDOS'.");
       Dgi(Cfe1, Cfe2.Replace(";AE;", ";BE;"));
@@ -39,7 +41,6 @@ public class ConsultarTests
    public void NothingAtDgiShowsTheStartOfInvoicing()
    {
       Site.Reset();
-      Directory.CreateDirectory(Path.Combine(Site.Web, "App_Data"));
       Dgi();
       var site = new Site().Get().Post("E'CONSULTAR RECIBIDOS'.");
       Assert.Contains("Utimo CFE Sincronizado: 01/10/26", site.Messages);

@@ -13,8 +13,8 @@ namespace GeneXus.Utils
 {
    public class GxWebStd
    {
-      static string A( string s ) => HttpUtility.HtmlAttributeEncode(s);
-      static string H( string s ) => HttpUtility.HtmlEncode(s);
+      internal static string A( string s ) => HttpUtility.HtmlAttributeEncode(s);
+      internal static string H( string s ) => HttpUtility.HtmlEncode(s);
       public static string Post( string evt ) => A("document.forms[0]._EventName.value=" + new JavaScriptSerializer().Serialize(evt) + ";document.forms[0].submit()");
 
       public static void gx_table_start( GxContext context , string name , string id , string tags , string cls , int border , string align , string title , int cellpadding , int cellspacing , string style , string rules , int width )
@@ -110,11 +110,10 @@ namespace GeneXus.WebControls
       /* A cell of the row: its text (or, for a bitmap, its image posting evt), and its value in the form under its name. */
       public void AddColumnProperties( string type , int visible , string name , string value , string text = null , string evt = "" )
       {
-         string a( string s ) => HttpUtility.HtmlAttributeEncode(s);
          Values[name] = value;
          Html.Append(visible == 0 ? "<td style=\"display:none\">" : "<td>");
-         Html.Append(type == "bitmap" ? "<img src=\"" + a(value) + "\" title=\"" + a(text) + "\" alt=\"" + a(text) + "\" onclick=\"" + GxWebStd.Post(evt) + "\">" : HttpUtility.HtmlEncode(text ?? value));
-         Html.Append("<input type=\"hidden\" name=\"" + a(name) + "\" value=\"" + a(value) + "\"></td>");
+         Html.Append(type == "bitmap" ? "<img src=\"" + GxWebStd.A(value) + "\" title=\"" + GxWebStd.A(text) + "\" alt=\"" + GxWebStd.A(text) + "\" onclick=\"" + GxWebStd.Post(evt) + "\">" : GxWebStd.H(text ?? value));
+         Html.Append("<input type=\"hidden\" name=\"" + GxWebStd.A(name) + "\" value=\"" + GxWebStd.A(value) + "\"></td>");
       }
    }
 
@@ -141,7 +140,7 @@ namespace GeneXus.WebControls
       public string ToHtml( )
       {
          StringBuilder sb = new StringBuilder("<table id=\"" + properties["GridName"] + "ContainerTbl\" class=\"" + properties["Class"] + "\"><tr>");
-         foreach ( GXWebColumn c in columns ) sb.Append((c.Properties.ContainsKey("Visible") && Convert.ToInt32(c.Properties["Visible"]) == 0 ? "<th style=\"display:none\">" : "<th>") + HttpUtility.HtmlEncode(c.Properties["Title"]) + "</th>");
+         foreach ( GXWebColumn c in columns ) sb.Append((c.Properties.ContainsKey("Visible") && Convert.ToInt32(c.Properties["Visible"]) == 0 ? "<th style=\"display:none\">" : "<th>") + GxWebStd.H((string)c.Properties["Title"]) + "</th>");
          sb.Append("</tr>");
          foreach ( GXWebRow r in rows ) sb.Append("<tr>").Append(r.Html).Append("</tr>");
          sb.Append("</table>");

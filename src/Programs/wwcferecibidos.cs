@@ -785,7 +785,7 @@ namespace GeneXus.Programs
              new ForEachCursor("H007H2", "scmdbuf", prmH007H2)
             ,new ForEachCursor("H007H3", "scmdbuf", prmH007H2)
             ,new ForEachCursor("H007H4", "scmdbuf", prmH007H2)
-            ,new ForEachCursor("H007H5", "SELECT FEIDDocTipoCFE, FEIDDocSerie, FEIDDocNro, FEEMIRUCEmisor, FEFacturaEsExterna, FETOTMntTotCredFisc, FETOTMntTotRetenido, FETOTMntExpoyAsim, FETOTMntPagar, FETOTMntTotal, EmpresaId, FEEstadoEntreEmpresas, FEFechaAlta, FECabId FROM FECab WHERE (EmpresaId = :AV27EmpresaID) AND (FEEMIRUCEmisor = :A479CFERecRUCEmisor) AND (FEIDDocTipoCFE = :A487CFERecTipoCFE) AND (FEIDDocSerie = :A477CFERecSerie) AND (FEIDDocNro = :A478CFERecNro) AND (FETOTMntTotal = :A483CFERecMontoTotal) AND (FEFacturaEsExterna = 1) ORDER BY EmpresaId, FEFechaAlta, FECabId", prmH007H5)
+            ,new ForEachCursor("H007H5", "SELECT FEIDDocTipoCFE, FEIDDocSerie, FEIDDocNro, FEEMIRUCEmisor, FEFacturaEsExterna, FETOTMntTotCredFisc, FETOTMntTotRetenido, FETOTMntExpoyAsim, FETOTMntPagar, FETOTMntTotal, EmpresaId, FEEstadoEntreEmpresas, FEFechaAlta, FECabId FROM FECab WHERE (FEEMIRUCEmisor = :A479CFERecRUCEmisor) AND (FEIDDocTipoCFE = :A487CFERecTipoCFE) AND (FEIDDocSerie = :A477CFERecSerie) AND (FEIDDocNro = :A478CFERecNro) AND (FETOTMntTotal = :A483CFERecMontoTotal) AND (EmpresaId = :AV27EmpresaID) AND (FEFacturaEsExterna = 1) ORDER BY EmpresaId, FEFechaAlta, FECabId", prmH007H5)
             ,new ForEachCursor("H007H6", "SELECT EmpresaId, EmpresaRUC, EmpresaComienzoFacturacion FROM Empresa WHERE EmpresaId = :AV27EmpresaID ORDER BY EmpresaId", prmH007H6)
          };
       }

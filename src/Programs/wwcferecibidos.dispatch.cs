@@ -2,8 +2,7 @@ using System;
 using GeneXus.Utils;
 using GeneXus.Encryption;
 namespace GeneXus.Programs {
-	public partial class wwcferecibidos : GeneXus.Http.GXDataArea
-   , System.Web.SessionState.IRequiresSessionState
+	public partial class wwcferecibidos : GeneXus.Http.GXDataArea, System.Web.SessionState.IRequiresSessionState
 	{
 		protected void EVT7H2( ) {
 			if ( StringUtil.StrCmp(context.GetRequestMethod( ), "POST") == 0 )

@@ -7,7 +7,6 @@ using GeneXus.Application;
 using GeneXus.Data.NTier;
 using GeneXus.Office;
 using GeneXus.Procedure;
-using GeneXus.Utils;
 namespace GeneXus.Programs
 {
    public class exportwwcferecibidos : GXProcedure

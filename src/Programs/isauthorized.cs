@@ -2,7 +2,6 @@
                File: IsAuthorized
         Description: Is Authorized
 */
-using System;
 using GeneXus.Application;
 using GeneXus.Procedure;
 namespace GeneXus.Programs

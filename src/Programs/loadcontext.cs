@@ -6,7 +6,6 @@ using System;
 using GeneXus.Application;
 using GeneXus.Data.NTier;
 using GeneXus.Procedure;
-using GeneXus.Utils;
 namespace GeneXus.Programs
 {
    public class loadcontext : GXProcedure

@@ -2,7 +2,6 @@
                File: type_SdtContext
         Description: Context
 */
-using System;
 using System.Xml.Serialization;
 using GeneXus.Application;
 using GeneXus.Utils;

@@ -2,7 +2,6 @@
                File: type_SdtGridState_FilterValue
         Description: GridState.FilterValue
 */
-using System;
 using System.Xml.Serialization;
 using GeneXus.Application;
 using GeneXus.Utils;

@@ -2,7 +2,6 @@
                File: type_SdtTransactionContext
         Description: TransactionContext
 */
-using System;
 using System.Xml.Serialization;
 using GeneXus.Application;
 using GeneXus.Utils;

@@ -1,23 +1,10 @@
-using System ;
-using System.Web;
-using System.Xml.Serialization ;
-using System.Data.SqlTypes;
-using System.Security.Cryptography;
+using System;
 using GeneXus.Application;
-using GeneXus.Cache;
-using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Http;
 using GeneXus.Http.Server;
-using GeneXus.Http.Client;
-using GeneXus.Procedure;
-using GeneXus.Storage;
 using GeneXus.Utils;
-using GeneXus.Web;
-using GeneXus.Security;
 using GeneXus.WebControls;
-using System.Runtime.Remoting.Messaging;
-using System.ServiceModel;
 namespace GeneXus.Programs
 {
    public partial class wwcferecibidos : GXDataArea , System.Web.SessionState.IRequiresSessionState

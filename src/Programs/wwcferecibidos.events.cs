@@ -1,15 +1,6 @@
 using System;
-using GeneXus.Application;
 using GeneXus.Http;
 using GeneXus.Utils;
-using GeneXus.Data.NTier;
-using GeneXus.Data.NTier.ADO;
-using GeneXus.WebControls;
-using GeneXus.Mail;
-using System.Web.SessionState;
-using System.Web.Security;
-using GeneXus.Http.Server;
-using System.Web;
 namespace GeneXus.Programs {
    public partial class wwcferecibidos : GXDataArea , System.Web.SessionState.IRequiresSessionState
    {

@@ -1,22 +1,7 @@
 using System;
-using System.Drawing.Printing;
-using System.Xml.Serialization;
-using System.Web.UI;
-using System.Web.UI.WebControls;
-using System.Web.UI.HtmlControls;
 using GeneXus.Http;
-using System.Data.SqlTypes;
-using GeneXus.Data;
-using GeneXus;
-using GeneXus.Application;
 using GeneXus.Encryption;
 using GeneXus.Utils;
-using GeneXus.WebControls;
-using GeneXus.Procedure;
-using GeneXus.XML;
-using GeneXus.Search;
-using System.Runtime.Remoting.Metadata.W3cXsd2001;
-using GeneXus.Data.NTier;
 namespace GeneXus.Programs
 {
    public partial class wwcferecibidos : GXDataArea, System.Web.SessionState.IRequiresSessionState

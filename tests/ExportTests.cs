@@ -32,6 +32,20 @@ public class ExportTests
    }
 
    [Fact]
+   public void WritesMoreRowsThanAShortCounts()
+   {
+      Site.Reset();
+      Site.Sql("INSERT INTO CFERecibidos SELECT 1, 111, 'A', n, 210000000011, 'AE', '2026-11-01 10:30', 'UYU', 100.50, 22.11, 122.61, 0 FROM generate_series(1, 32800) n");
+      var site = new Site().Get().Post("E'DOEXPORT'.");
+      Assert.Equal(302, (int)site.Response.StatusCode);
+      var file = site.Get(new Uri(new Uri(Site.Url), site.Location).ToString()).Response.Content.ReadAsStreamAsync().Result;
+      using ( var package = new ExcelPackage(file) )
+      {
+         Assert.Equal(32801, package.Workbook.Worksheets[1].Dimension.End.Row);
+      }
+   }
+
+   [Fact]
    public void FailureShowsTheErrorInsteadOfRedirecting()
    {
       var site = Seeded();

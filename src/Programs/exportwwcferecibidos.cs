@@ -80,7 +80,7 @@ namespace GeneXus.Programs
          pr_default.execute(0, new Object[] {AV8EmpresaID, AV9FEIDDocTipoCFE, AV10CFERecSerie, AV11CFERecNro, AV12CFERecFechaDesde, AV13CFERecFechaHasta, AV14CFERecEstado, AV15CFERecRUCEmisor});
          while ( (pr_default.getStatus(0) != 101) )
          {
-            AV19CellRow = (short)(AV19CellRow+1);
+            AV19CellRow = (int)(AV19CellRow+1);
             AV18ExcelDocument.get_Cells(AV19CellRow, 1).Number = P00052_A487CFERecTipoCFE[0];
             AV18ExcelDocument.get_Cells(AV19CellRow, 2).Text = P00052_A477CFERecSerie[0];
             AV18ExcelDocument.get_Cells(AV19CellRow, 3).Number = P00052_A478CFERecNro[0];
@@ -141,7 +141,8 @@ namespace GeneXus.Programs
          );
       }
 
-      private short AV9FEIDDocTipoCFE , AV19CellRow ;
+      private short AV9FEIDDocTipoCFE ;
+      private int AV19CellRow ;
       private long AV8EmpresaID , AV11CFERecNro , AV15CFERecRUCEmisor ;
       private string AV10CFERecSerie , AV14CFERecEstado , AV16Filename , AV17ErrorMessage ;
       private DateTime AV12CFERecFechaDesde , AV13CFERecFechaHasta ;

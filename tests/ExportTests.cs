@@ -13,13 +13,15 @@ public class ExportTests
       return new Site().Get();
    }
 
+   /* The file that the export redirected to. */
+   static Stream Download( Site site ) => site.Get(new Uri(new Uri(Site.Url), site.Location).ToString()).Response.Content.ReadAsStreamAsync().Result;
+
    [Fact]
    public void DownloadsTheFilteredRows()
    {
       var site = Seeded().Post("", "vCFERECSERIE", "B").Post("E'DOEXPORT'.");
       Assert.Equal(302, (int)site.Response.StatusCode);
-      var file = site.Get(new Uri(new Uri(Site.Url), site.Location).ToString()).Response.Content.ReadAsStreamAsync().Result;
-      using ( var package = new ExcelPackage(file) )
+      using ( var package = new ExcelPackage(Download(site)) )
       {
          var sheet = package.Workbook.Worksheets[1];
          Assert.Equal(3, sheet.Dimension.End.Row);
@@ -38,8 +40,7 @@ public class ExportTests
       Site.Sql("INSERT INTO CFERecibidos SELECT 1, 111, 'A', n, 210000000011, 'AE', '2026-11-01 10:30', 'UYU', 100.50, 22.11, 122.61, 0 FROM generate_series(1, 32800) n");
       var site = new Site().Get().Post("E'DOEXPORT'.");
       Assert.Equal(302, (int)site.Response.StatusCode);
-      var file = site.Get(new Uri(new Uri(Site.Url), site.Location).ToString()).Response.Content.ReadAsStreamAsync().Result;
-      using ( var package = new ExcelPackage(file) )
+      using ( var package = new ExcelPackage(Download(site)) )
       {
          Assert.Equal(32801, package.Workbook.Worksheets[1].Dimension.End.Row);
       }
